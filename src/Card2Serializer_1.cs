@@ -6,6 +6,50 @@ using Card2pb;
 public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
 {
   private static readonly Dictionary<Type, int> knownTypes;
+  protected override int GetKeyImpl(Type key)
+  {
+    int index;
+    return knownTypes.TryGetValue(key, out index) ? index : -1;
+  }
+  protected override void Serialize(int key, object obj, ProtoWriter writer)
+  {
+    switch (key)
+    {
+      case 0: Card2Serializer_1.Write((Card2pb.AbsorbRuneRequest) obj, writer); break;
+      case 1: Card2Serializer_1.Write((Card2pb.AbsorbRuneResponse) obj, writer); break;
+      case 2: Card2Serializer_1.Write((Card2pb.AccountBindRequest) obj, writer); break;
+      case 3: Card2Serializer_1.Write((Card2pb.AccountBindResponse) obj, writer); break;
+      case 4: Card2Serializer_1.Write((Card2pb.ActRewardRequest) obj, writer); break;
+      case 5: Card2Serializer_1.Write((Card2pb.ActRewardResponse) obj, writer); break;
+      case 6: Card2Serializer_1.Write((Card2pb.Config) obj, writer); break;
+      case 7: Card2Serializer_1.Write((Card2pb.NewBountyTaskConfig) obj, writer); break;
+      case 8: Card2Serializer_1.Write((Card2pb.newBountyTaskResponse) obj, writer); break;
+      case 9: Card2Serializer_1.Write((Card2pb.BattleCardsPropertyRequest) obj, writer); break;
+      case 10: Card2Serializer_1.Write((Card2pb.SkillProperty) obj, writer); break;
+      case 251: Card2Serializer_1.Write((Card2pb.RandReward) obj, writer); break;
+      case 252: Card2Serializer_1.Write((Card2pb.Skill) obj, writer); break;
+    }
+  }
+  protected override object Deserialize(int key, object obj, ProtoReader reader)
+  {
+    switch (key)
+    {
+      case 0: return Card2Serializer_1.Read((Card2pb.AbsorbRuneRequest) obj, reader);
+      case 1: return Card2Serializer_1.Read((Card2pb.AbsorbRuneResponse) obj, reader);
+      case 2: return Card2Serializer_1.Read((Card2pb.AccountBindRequest) obj, reader);
+      case 3: return Card2Serializer_1.Read((Card2pb.AccountBindResponse) obj, reader);
+      case 4: return Card2Serializer_1.Read((Card2pb.ActRewardRequest) obj, reader);
+      case 5: return Card2Serializer_1.Read((Card2pb.ActRewardResponse) obj, reader);
+      case 6: return Card2Serializer_1.Read((Card2pb.Config) obj, reader);
+      case 7: return Card2Serializer_1.Read((Card2pb.NewBountyTaskConfig) obj, reader);
+      case 8: return Card2Serializer_1.Read((Card2pb.newBountyTaskResponse) obj, reader);
+      case 9: return Card2Serializer_1.Read((Card2pb.BattleCardsPropertyRequest) obj, reader);
+      case 10: return Card2Serializer_1.Read((Card2pb.SkillProperty) obj, reader);
+      case 251: return Card2Serializer_1.Read((Card2pb.RandReward) obj, reader);
+      case 252: return Card2Serializer_1.Read((Card2pb.Skill) obj, reader);
+    }
+    return null;
+  }
   private static void Write(Card2pb.AbsorbRuneRequest obj, ProtoWriter writer)
   {
     // Only the exact type is accepted. A subclass would lose its extra members in this flat
