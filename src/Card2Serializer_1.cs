@@ -896,4 +896,106 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
     ProtoWriter.WriteInt32(summonSkillLevel, writer);
     ProtoWriter.AppendExtensionData((IExtensible) obj, writer);
   }
+  private static SkillProperty Read(SkillProperty obj, ProtoReader reader)
+  {
+    int key;
+    while ((key = reader.ReadFieldHeader()) > 0)
+    {
+      if (key == 1)
+      {
+        if (obj == null)
+        {
+          Card2pb.SkillProperty skillProperty = new Card2pb.SkillProperty();
+          ProtoReader.NoteObject((object) skillProperty, reader);
+          obj = skillProperty;
+        }
+        Card2pb.Skill skill1 = obj.skill;
+        SubItemToken token = ProtoReader.StartSubItem(reader);
+        Card2pb.Skill skill2 = Card2Serializer_1.Read(skill1, reader);
+        ProtoReader.EndSubItem(token, reader);
+        if (skill2 != null)
+          obj.skill = skill2;
+      }
+      else if (key == 2)
+      {
+        if (obj == null)
+        {
+          Card2pb.SkillProperty skillProperty = new Card2pb.SkillProperty();
+          ProtoReader.NoteObject((object) skillProperty, reader);
+          obj = skillProperty;
+        }
+        int num = reader.ReadInt32();
+        obj.summon_skill_level = num;
+      }
+      else
+      {
+        if (obj == null)
+        {
+          Card2pb.SkillProperty skillProperty = new Card2pb.SkillProperty();
+          ProtoReader.NoteObject((object) skillProperty, reader);
+          obj = skillProperty;
+        }
+        reader.AppendExtensionData((IExtensible) obj);
+      }
+    }
+    if (obj == null)
+    {
+      Card2pb.SkillProperty skillProperty = new Card2pb.SkillProperty();
+      ProtoReader.NoteObject((object) skillProperty, reader);
+      obj = skillProperty;
+    }
+    return obj;
+  }
+  private static void Write(Card2pb.RandReward obj, ProtoWriter writer)
+  {
+    if (((object) obj).GetType() != typeof (Card2pb.RandReward))
+      TypeModel.ThrowUnexpectedSubtype(typeof (Card2pb.RandReward), ((object) obj).GetType());
+    ProtoWriter.AppendExtensionData((IExtensible) obj, writer);
+  }
+  private static RandReward Read(RandReward obj, ProtoReader reader)
+  {
+    while (reader.ReadFieldHeader() > 0)
+    {
+      if (obj == null)
+      {
+        Card2pb.RandReward randReward = new Card2pb.RandReward();
+        ProtoReader.NoteObject((object) randReward, reader);
+        obj = randReward;
+      }
+      reader.AppendExtensionData((IExtensible) obj);
+    }
+    if (obj == null)
+    {
+      Card2pb.RandReward randReward = new Card2pb.RandReward();
+      ProtoReader.NoteObject((object) randReward, reader);
+      obj = randReward;
+    }
+    return obj;
+  }
+  private static void Write(Card2pb.Skill obj, ProtoWriter writer)
+  {
+    if (((object) obj).GetType() != typeof (Card2pb.Skill))
+      TypeModel.ThrowUnexpectedSubtype(typeof (Card2pb.Skill), ((object) obj).GetType());
+    ProtoWriter.AppendExtensionData((IExtensible) obj, writer);
+  }
+  private static Skill Read(Skill obj, ProtoReader reader)
+  {
+    while (reader.ReadFieldHeader() > 0)
+    {
+      if (obj == null)
+      {
+        Card2pb.Skill skill = new Card2pb.Skill();
+        ProtoReader.NoteObject((object) skill, reader);
+        obj = skill;
+      }
+      reader.AppendExtensionData((IExtensible) obj);
+    }
+    if (obj == null)
+    {
+      Card2pb.Skill skill = new Card2pb.Skill();
+      ProtoReader.NoteObject((object) skill, reader);
+      obj = skill;
+    }
+    return obj;
+  }
 }
