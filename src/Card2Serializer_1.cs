@@ -570,14 +570,7 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
           // list, so a mix of the two in one message still yields every value in wire order.
           if (reader.WireType != WireType.String)
           {
-            // Consecutive field-3 headers are drained in one pass, so a run of unpacked values is
-            // consumed here rather than by repeated visits to this case.
-            int key1 = reader.FieldNumber;
-            do
-            {
-              cards.Add(reader.ReadInt32());
-            }
-            while (reader.TryReadFieldHeader(key1));
+            cards.Add(reader.ReadInt32());
           }
           else
           {
