@@ -1,4 +1,4 @@
-// The protocol's message classes, by the names that the type table in Card2Serializer_1.2.cs
+// The protocol's message classes, by the names that the type table in Card2Serializer_1.KnownTypes.cs
 // gives them. Only the types that have routines in Card2Serializer_1.cs carry members, the ones
 // those routines read and write; they keep unknown fields through ProtoBuf.Extensible.
 using System.Collections.Generic;

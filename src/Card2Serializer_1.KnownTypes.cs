@@ -281,7 +281,7 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
         knownTypes.Add(typeof(Card2pb.getCardIdsRequest), 248);
         knownTypes.Add(typeof(Card2pb.pushNoticeRequest), 249);
         // Indices continue without gaps from 0. A gap would not cause an error here, but the
-        // capacity on line 11 and any array sized by count assume a dense range.
+        // capacity given above and any array sized by count assume a dense range.
         knownTypes.Add(typeof(Card2pb.PublicIntResponse), 250);
         knownTypes.Add(typeof(Card2pb.RandReward), 251);
         knownTypes.Add(typeof(Card2pb.Skill), 252);
@@ -463,7 +463,7 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
         knownTypes.Add(typeof(Card2pb.LoginBonusReward), 425);
         knownTypes.Add(typeof(Card2pb.conditions), 426);
         knownTypes.Add(typeof(Card2pb.UserSociatyBattleBuff), 427);
-        // Index 428 is the last one, so the table holds 429 entries and the capacity on line 11 is
+        // Index 428 is the last one, so the table holds 429 entries and the capacity given above is
         // exactly filled. Any type used at runtime that is not listed here has no index in this
         // table.
         knownTypes.Add(typeof(Card2pb.UserSociatyBattleDragon), 428);
