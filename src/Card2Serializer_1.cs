@@ -54,8 +54,8 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
   {
     // Only the exact type is accepted. A subclass would lose its extra members in this flat
     // layout, so it throws instead of writing a partial message.
-    if (((object) obj).GetType() != typeof (Card2pb.AbsorbRuneRequest))
-      TypeModel.ThrowUnexpectedSubtype(typeof (Card2pb.AbsorbRuneRequest), ((object) obj).GetType());
+    if (obj.GetType() != typeof (Card2pb.AbsorbRuneRequest))
+      TypeModel.ThrowUnexpectedSubtype(typeof (Card2pb.AbsorbRuneRequest), obj.GetType());
     // Zero values are still written, so field 1 and field 2 are always on the wire, even when they
     // hold their default values.
     int num = obj.user_card_id;
@@ -66,7 +66,7 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
     ProtoWriter.WriteInt32(site, writer);
     // Unknown fields captured by Read are written back after the known ones. This lets a message
     // pass through a peer with an older schema without losing data.
-    ProtoWriter.AppendExtensionData((IExtensible) obj, writer);
+    ProtoWriter.AppendExtensionData(obj, writer);
   }
   /// <summary>
   /// When obj is null, the instance is created lazily on the first field that is read. An empty
@@ -85,7 +85,7 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
             Card2pb.AbsorbRuneRequest absorbRuneRequest = new Card2pb.AbsorbRuneRequest();
             // The new instance is registered with the reader before any field is assigned, because
             // reference tracking needs it known while its fields are still being filled.
-            ProtoReader.NoteObject((object) absorbRuneRequest, reader);
+            ProtoReader.NoteObject(absorbRuneRequest, reader);
             obj = absorbRuneRequest;
           }
           int num1 = reader.ReadInt32();
@@ -95,7 +95,7 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
           if (obj == null)
           {
             Card2pb.AbsorbRuneRequest absorbRuneRequest = new Card2pb.AbsorbRuneRequest();
-            ProtoReader.NoteObject((object) absorbRuneRequest, reader);
+            ProtoReader.NoteObject(absorbRuneRequest, reader);
             obj = absorbRuneRequest;
           }
           int num2 = reader.ReadInt32();
@@ -105,12 +105,12 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
           if (obj == null)
           {
             Card2pb.AbsorbRuneRequest absorbRuneRequest = new Card2pb.AbsorbRuneRequest();
-            ProtoReader.NoteObject((object) absorbRuneRequest, reader);
+            ProtoReader.NoteObject(absorbRuneRequest, reader);
             obj = absorbRuneRequest;
           }
           // Fields with unrecognised numbers are kept as extension data rather than skipped, so
           // Write can emit them again unchanged.
-          reader.AppendExtensionData((IExtensible) obj);
+          reader.AppendExtensionData(obj);
           break;
       }
     }
@@ -119,19 +119,19 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
     if (obj == null)
     {
       Card2pb.AbsorbRuneRequest absorbRuneRequest = new Card2pb.AbsorbRuneRequest();
-      ProtoReader.NoteObject((object) absorbRuneRequest, reader);
+      ProtoReader.NoteObject(absorbRuneRequest, reader);
       obj = absorbRuneRequest;
     }
     return obj;
   }
   private static void Write(Card2pb.AbsorbRuneResponse obj, ProtoWriter writer)
   {
-    if (((object) obj).GetType() != typeof (Card2pb.AbsorbRuneResponse))
-      TypeModel.ThrowUnexpectedSubtype(typeof (Card2pb.AbsorbRuneResponse), ((object) obj).GetType());
+    if (obj.GetType() != typeof (Card2pb.AbsorbRuneResponse))
+      TypeModel.ThrowUnexpectedSubtype(typeof (Card2pb.AbsorbRuneResponse), obj.GetType());
     bool status = obj.status;
     ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     ProtoWriter.WriteBoolean(status, writer);
-    ProtoWriter.AppendExtensionData((IExtensible) obj, writer);
+    ProtoWriter.AppendExtensionData(obj, writer);
   }
   private static AbsorbRuneResponse Read(AbsorbRuneResponse obj, ProtoReader reader)
   {
@@ -143,7 +143,7 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
         if (obj == null)
         {
           Card2pb.AbsorbRuneResponse absorbRuneResponse = new Card2pb.AbsorbRuneResponse();
-          ProtoReader.NoteObject((object) absorbRuneResponse, reader);
+          ProtoReader.NoteObject(absorbRuneResponse, reader);
           obj = absorbRuneResponse;
         }
         bool flag = reader.ReadBoolean();
@@ -154,24 +154,24 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
         if (obj == null)
         {
           Card2pb.AbsorbRuneResponse absorbRuneResponse = new Card2pb.AbsorbRuneResponse();
-          ProtoReader.NoteObject((object) absorbRuneResponse, reader);
+          ProtoReader.NoteObject(absorbRuneResponse, reader);
           obj = absorbRuneResponse;
         }
-        reader.AppendExtensionData((IExtensible) obj);
+        reader.AppendExtensionData(obj);
       }
     }
     if (obj == null)
     {
       Card2pb.AbsorbRuneResponse absorbRuneResponse = new Card2pb.AbsorbRuneResponse();
-      ProtoReader.NoteObject((object) absorbRuneResponse, reader);
+      ProtoReader.NoteObject(absorbRuneResponse, reader);
       obj = absorbRuneResponse;
     }
     return obj;
   }
   private static void Write(Card2pb.AccountBindRequest obj, ProtoWriter writer)
   {
-    if (((object) obj).GetType() != typeof (Card2pb.AccountBindRequest))
-      TypeModel.ThrowUnexpectedSubtype(typeof (Card2pb.AccountBindRequest), ((object) obj).GetType());
+    if (obj.GetType() != typeof (Card2pb.AccountBindRequest))
+      TypeModel.ThrowUnexpectedSubtype(typeof (Card2pb.AccountBindRequest), obj.GetType());
     // Strings are written only when they are non-null. A null session, username or password is
     // left off the wire completely, while an empty string is still sent with a zero length.
     string session = obj.session;
@@ -192,7 +192,7 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
       ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
       ProtoWriter.WriteString(password, writer);
     }
-    ProtoWriter.AppendExtensionData((IExtensible) obj, writer);
+    ProtoWriter.AppendExtensionData(obj, writer);
   }
   private static AccountBindRequest Read(AccountBindRequest obj, ProtoReader reader)
   {
@@ -205,7 +205,7 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
           if (obj == null)
           {
             Card2pb.AccountBindRequest accountBindRequest = new Card2pb.AccountBindRequest();
-            ProtoReader.NoteObject((object) accountBindRequest, reader);
+            ProtoReader.NoteObject(accountBindRequest, reader);
             obj = accountBindRequest;
           }
           // A null result leaves the field's current value in place, so a merge read does not
@@ -221,7 +221,7 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
           if (obj == null)
           {
             Card2pb.AccountBindRequest accountBindRequest = new Card2pb.AccountBindRequest();
-            ProtoReader.NoteObject((object) accountBindRequest, reader);
+            ProtoReader.NoteObject(accountBindRequest, reader);
             obj = accountBindRequest;
           }
           string str2 = reader.ReadString();
@@ -235,7 +235,7 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
           if (obj == null)
           {
             Card2pb.AccountBindRequest accountBindRequest = new Card2pb.AccountBindRequest();
-            ProtoReader.NoteObject((object) accountBindRequest, reader);
+            ProtoReader.NoteObject(accountBindRequest, reader);
             obj = accountBindRequest;
           }
           string str3 = reader.ReadString();
@@ -249,29 +249,29 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
           if (obj == null)
           {
             Card2pb.AccountBindRequest accountBindRequest = new Card2pb.AccountBindRequest();
-            ProtoReader.NoteObject((object) accountBindRequest, reader);
+            ProtoReader.NoteObject(accountBindRequest, reader);
             obj = accountBindRequest;
           }
-          reader.AppendExtensionData((IExtensible) obj);
+          reader.AppendExtensionData(obj);
           break;
       }
     }
     if (obj == null)
     {
       Card2pb.AccountBindRequest accountBindRequest = new Card2pb.AccountBindRequest();
-      ProtoReader.NoteObject((object) accountBindRequest, reader);
+      ProtoReader.NoteObject(accountBindRequest, reader);
       obj = accountBindRequest;
     }
     return obj;
   }
   private static void Write(Card2pb.AccountBindResponse obj, ProtoWriter writer)
   {
-    if (((object) obj).GetType() != typeof (Card2pb.AccountBindResponse))
-      TypeModel.ThrowUnexpectedSubtype(typeof (Card2pb.AccountBindResponse), ((object) obj).GetType());
+    if (obj.GetType() != typeof (Card2pb.AccountBindResponse))
+      TypeModel.ThrowUnexpectedSubtype(typeof (Card2pb.AccountBindResponse), obj.GetType());
     bool status = obj.status;
     ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     ProtoWriter.WriteBoolean(status, writer);
-    ProtoWriter.AppendExtensionData((IExtensible) obj, writer);
+    ProtoWriter.AppendExtensionData(obj, writer);
   }
   private static AccountBindResponse Read(AccountBindResponse obj, ProtoReader reader)
   {
@@ -283,7 +283,7 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
         if (obj == null)
         {
           Card2pb.AccountBindResponse accountBindResponse = new Card2pb.AccountBindResponse();
-          ProtoReader.NoteObject((object) accountBindResponse, reader);
+          ProtoReader.NoteObject(accountBindResponse, reader);
           obj = accountBindResponse;
         }
         bool flag = reader.ReadBoolean();
@@ -294,28 +294,28 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
         if (obj == null)
         {
           Card2pb.AccountBindResponse accountBindResponse = new Card2pb.AccountBindResponse();
-          ProtoReader.NoteObject((object) accountBindResponse, reader);
+          ProtoReader.NoteObject(accountBindResponse, reader);
           obj = accountBindResponse;
         }
-        reader.AppendExtensionData((IExtensible) obj);
+        reader.AppendExtensionData(obj);
       }
     }
     if (obj == null)
     {
       Card2pb.AccountBindResponse accountBindResponse = new Card2pb.AccountBindResponse();
-      ProtoReader.NoteObject((object) accountBindResponse, reader);
+      ProtoReader.NoteObject(accountBindResponse, reader);
       obj = accountBindResponse;
     }
     return obj;
   }
   private static void Write(Card2pb.ActRewardRequest obj, ProtoWriter writer)
   {
-    if (((object) obj).GetType() != typeof (Card2pb.ActRewardRequest))
-      TypeModel.ThrowUnexpectedSubtype(typeof (Card2pb.ActRewardRequest), ((object) obj).GetType());
+    if (obj.GetType() != typeof (Card2pb.ActRewardRequest))
+      TypeModel.ThrowUnexpectedSubtype(typeof (Card2pb.ActRewardRequest), obj.GetType());
     int id = obj.id;
     ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     ProtoWriter.WriteInt32(id, writer);
-    ProtoWriter.AppendExtensionData((IExtensible) obj, writer);
+    ProtoWriter.AppendExtensionData(obj, writer);
   }
   private static ActRewardRequest Read(ActRewardRequest obj, ProtoReader reader)
   {
@@ -327,7 +327,7 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
         if (obj == null)
         {
           Card2pb.ActRewardRequest actRewardRequest = new Card2pb.ActRewardRequest();
-          ProtoReader.NoteObject((object) actRewardRequest, reader);
+          ProtoReader.NoteObject(actRewardRequest, reader);
           obj = actRewardRequest;
         }
         int num = reader.ReadInt32();
@@ -338,24 +338,24 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
         if (obj == null)
         {
           Card2pb.ActRewardRequest actRewardRequest = new Card2pb.ActRewardRequest();
-          ProtoReader.NoteObject((object) actRewardRequest, reader);
+          ProtoReader.NoteObject(actRewardRequest, reader);
           obj = actRewardRequest;
         }
-        reader.AppendExtensionData((IExtensible) obj);
+        reader.AppendExtensionData(obj);
       }
     }
     if (obj == null)
     {
       Card2pb.ActRewardRequest actRewardRequest = new Card2pb.ActRewardRequest();
-      ProtoReader.NoteObject((object) actRewardRequest, reader);
+      ProtoReader.NoteObject(actRewardRequest, reader);
       obj = actRewardRequest;
     }
     return obj;
   }
   private static void Write(Card2pb.ActRewardResponse obj, ProtoWriter writer)
   {
-    if (((object) obj).GetType() != typeof (Card2pb.ActRewardResponse))
-      TypeModel.ThrowUnexpectedSubtype(typeof (Card2pb.ActRewardResponse), ((object) obj).GetType());
+    if (obj.GetType() != typeof (Card2pb.ActRewardResponse))
+      TypeModel.ThrowUnexpectedSubtype(typeof (Card2pb.ActRewardResponse), obj.GetType());
     bool status = obj.status;
     ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     ProtoWriter.WriteBoolean(status, writer);
@@ -365,11 +365,11 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
     if (reward != null)
     {
       ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
-      SubItemToken token1 = ProtoWriter.StartSubItem((object) reward, writer);
+      SubItemToken token1 = ProtoWriter.StartSubItem(reward, writer);
       Card2Serializer_1.Write(reward, writer);
       ProtoWriter.EndSubItem(token1, writer);
     }
-    ProtoWriter.AppendExtensionData((IExtensible) obj, writer);
+    ProtoWriter.AppendExtensionData(obj, writer);
   }
   private static ActRewardResponse Read(ActRewardResponse obj, ProtoReader reader)
   {
@@ -381,7 +381,7 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
         if (obj == null)
         {
           Card2pb.ActRewardResponse actRewardResponse = new Card2pb.ActRewardResponse();
-          ProtoReader.NoteObject((object) actRewardResponse, reader);
+          ProtoReader.NoteObject(actRewardResponse, reader);
           obj = actRewardResponse;
         }
         bool flag = reader.ReadBoolean();
@@ -392,7 +392,7 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
         if (obj == null)
         {
           Card2pb.ActRewardResponse actRewardResponse = new Card2pb.ActRewardResponse();
-          ProtoReader.NoteObject((object) actRewardResponse, reader);
+          ProtoReader.NoteObject(actRewardResponse, reader);
           obj = actRewardResponse;
         }
         // The reward is read into the existing RandReward when there is one, so repeated field-2
@@ -412,24 +412,24 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
         if (obj == null)
         {
           Card2pb.ActRewardResponse actRewardResponse = new Card2pb.ActRewardResponse();
-          ProtoReader.NoteObject((object) actRewardResponse, reader);
+          ProtoReader.NoteObject(actRewardResponse, reader);
           obj = actRewardResponse;
         }
-        reader.AppendExtensionData((IExtensible) obj);
+        reader.AppendExtensionData(obj);
       }
     }
     if (obj == null)
     {
       Card2pb.ActRewardResponse actRewardResponse = new Card2pb.ActRewardResponse();
-      ProtoReader.NoteObject((object) actRewardResponse, reader);
+      ProtoReader.NoteObject(actRewardResponse, reader);
       obj = actRewardResponse;
     }
     return obj;
   }
   private static void Write(Card2pb.Config obj, ProtoWriter writer)
   {
-    if (((object) obj).GetType() != typeof (Card2pb.Config))
-      TypeModel.ThrowUnexpectedSubtype(typeof (Card2pb.Config), ((object) obj).GetType());
+    if (obj.GetType() != typeof (Card2pb.Config))
+      TypeModel.ThrowUnexpectedSubtype(typeof (Card2pb.Config), obj.GetType());
     int speedUpNum = obj.speedUpNum;
     ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     ProtoWriter.WriteInt32(speedUpNum, writer);
@@ -439,7 +439,7 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
     int refreshNum = obj.refreshNum;
     ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
     ProtoWriter.WriteInt32(refreshNum, writer);
-    ProtoWriter.AppendExtensionData((IExtensible) obj, writer);
+    ProtoWriter.AppendExtensionData(obj, writer);
   }
   private static Config Read(Config obj, ProtoReader reader)
   {
@@ -452,7 +452,7 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
           if (obj == null)
           {
             Card2pb.Config config = new Card2pb.Config();
-            ProtoReader.NoteObject((object) config, reader);
+            ProtoReader.NoteObject(config, reader);
             obj = config;
           }
           int num1 = reader.ReadInt32();
@@ -462,7 +462,7 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
           if (obj == null)
           {
             Card2pb.Config config = new Card2pb.Config();
-            ProtoReader.NoteObject((object) config, reader);
+            ProtoReader.NoteObject(config, reader);
             obj = config;
           }
           int num2 = reader.ReadInt32();
@@ -472,7 +472,7 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
           if (obj == null)
           {
             Card2pb.Config config = new Card2pb.Config();
-            ProtoReader.NoteObject((object) config, reader);
+            ProtoReader.NoteObject(config, reader);
             obj = config;
           }
           int num3 = reader.ReadInt32();
@@ -482,25 +482,25 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
           if (obj == null)
           {
             Card2pb.Config config = new Card2pb.Config();
-            ProtoReader.NoteObject((object) config, reader);
+            ProtoReader.NoteObject(config, reader);
             obj = config;
           }
-          reader.AppendExtensionData((IExtensible) obj);
+          reader.AppendExtensionData(obj);
           break;
       }
     }
     if (obj == null)
     {
       Card2pb.Config config = new Card2pb.Config();
-      ProtoReader.NoteObject((object) config, reader);
+      ProtoReader.NoteObject(config, reader);
       obj = config;
     }
     return obj;
   }
   private static void Write(Card2pb.NewBountyTaskConfig obj, ProtoWriter writer)
   {
-    if (((object) obj).GetType() != typeof (Card2pb.NewBountyTaskConfig))
-      TypeModel.ThrowUnexpectedSubtype(typeof (Card2pb.NewBountyTaskConfig), ((object) obj).GetType());
+    if (obj.GetType() != typeof (Card2pb.NewBountyTaskConfig))
+      TypeModel.ThrowUnexpectedSubtype(typeof (Card2pb.NewBountyTaskConfig), obj.GetType());
     int id = obj.id;
     ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     ProtoWriter.WriteInt32(id, writer);
@@ -523,7 +523,7 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
         }
       }
     }
-    ProtoWriter.AppendExtensionData((IExtensible) obj, writer);
+    ProtoWriter.AppendExtensionData(obj, writer);
   }
   private static NewBountyTaskConfig Read(NewBountyTaskConfig obj, ProtoReader reader)
   {
@@ -536,7 +536,7 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
           if (obj == null)
           {
             Card2pb.NewBountyTaskConfig bountyTaskConfig = new Card2pb.NewBountyTaskConfig();
-            ProtoReader.NoteObject((object) bountyTaskConfig, reader);
+            ProtoReader.NoteObject(bountyTaskConfig, reader);
             obj = bountyTaskConfig;
           }
           int num1 = reader.ReadInt32();
@@ -546,7 +546,7 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
           if (obj == null)
           {
             Card2pb.NewBountyTaskConfig bountyTaskConfig = new Card2pb.NewBountyTaskConfig();
-            ProtoReader.NoteObject((object) bountyTaskConfig, reader);
+            ProtoReader.NoteObject(bountyTaskConfig, reader);
             obj = bountyTaskConfig;
           }
           int num2 = reader.ReadInt32();
@@ -556,7 +556,7 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
           if (obj == null)
           {
             Card2pb.NewBountyTaskConfig bountyTaskConfig = new Card2pb.NewBountyTaskConfig();
-            ProtoReader.NoteObject((object) bountyTaskConfig, reader);
+            ProtoReader.NoteObject(bountyTaskConfig, reader);
             obj = bountyTaskConfig;
           }
           // Values are appended to any list already on the object, not put in place of it. Reading
@@ -582,7 +582,7 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
           // The list is assigned back only when a new one was created because the field was null.
           // When the existing list was appended to in place, no setter call is needed, and a
           // setter that copies or replaces the list is never triggered.
-          intList = intList == cards ? (List<int>) null : cards;
+          intList = intList == cards ? null : cards;
           if (intList != null)
           {
             obj.cards = intList;
@@ -593,25 +593,25 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
           if (obj == null)
           {
             Card2pb.NewBountyTaskConfig bountyTaskConfig = new Card2pb.NewBountyTaskConfig();
-            ProtoReader.NoteObject((object) bountyTaskConfig, reader);
+            ProtoReader.NoteObject(bountyTaskConfig, reader);
             obj = bountyTaskConfig;
           }
-          reader.AppendExtensionData((IExtensible) obj);
+          reader.AppendExtensionData(obj);
           break;
       }
     }
     if (obj == null)
     {
       Card2pb.NewBountyTaskConfig bountyTaskConfig = new Card2pb.NewBountyTaskConfig();
-      ProtoReader.NoteObject((object) bountyTaskConfig, reader);
+      ProtoReader.NoteObject(bountyTaskConfig, reader);
       obj = bountyTaskConfig;
     }
     return obj;
   }
   private static void Write(Card2pb.newBountyTaskResponse obj, ProtoWriter writer)
   {
-    if (((object) obj).GetType() != typeof (Card2pb.newBountyTaskResponse))
-      TypeModel.ThrowUnexpectedSubtype(typeof (Card2pb.newBountyTaskResponse), ((object) obj).GetType());
+    if (obj.GetType() != typeof (Card2pb.newBountyTaskResponse))
+      TypeModel.ThrowUnexpectedSubtype(typeof (Card2pb.newBountyTaskResponse), obj.GetType());
     int endTaskNum = obj.endTaskNum;
     ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     ProtoWriter.WriteInt32(endTaskNum, writer);
@@ -624,7 +624,7 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
     if (config != null)
     {
       ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
-      SubItemToken token = ProtoWriter.StartSubItem((object) config, writer);
+      SubItemToken token = ProtoWriter.StartSubItem(config, writer);
       Card2Serializer_1.Write(config, writer);
       ProtoWriter.EndSubItem(token, writer);
     }
@@ -640,13 +640,13 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
           // Each task gets its own length-delimited field-4 block. List order is preserved on the
           // wire, and Read appends the tasks back in that same order.
           ProtoWriter.WriteFieldHeader(4, WireType.String, writer);
-          SubItemToken token = ProtoWriter.StartSubItem((object) current, writer);
+          SubItemToken token = ProtoWriter.StartSubItem(current, writer);
           Card2Serializer_1.Write(current, writer);
           ProtoWriter.EndSubItem(token, writer);
         }
       }
     }
-    ProtoWriter.AppendExtensionData((IExtensible) obj, writer);
+    ProtoWriter.AppendExtensionData(obj, writer);
   }
   private static newBountyTaskResponse Read(newBountyTaskResponse obj, ProtoReader reader)
   {
@@ -660,7 +660,7 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
           if (obj == null)
           {
             Card2pb.newBountyTaskResponse bountyTaskResponse = new Card2pb.newBountyTaskResponse();
-            ProtoReader.NoteObject((object) bountyTaskResponse, reader);
+            ProtoReader.NoteObject(bountyTaskResponse, reader);
             obj = bountyTaskResponse;
           }
           num = reader.ReadInt32();
@@ -670,7 +670,7 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
           if (obj == null)
           {
             Card2pb.newBountyTaskResponse bountyTaskResponse = new Card2pb.newBountyTaskResponse();
-            ProtoReader.NoteObject((object) bountyTaskResponse, reader);
+            ProtoReader.NoteObject(bountyTaskResponse, reader);
             obj = bountyTaskResponse;
           }
           num = reader.ReadInt32();
@@ -680,7 +680,7 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
           if (obj == null)
           {
             Card2pb.newBountyTaskResponse bountyTaskResponse = new Card2pb.newBountyTaskResponse();
-            ProtoReader.NoteObject((object) bountyTaskResponse, reader);
+            ProtoReader.NoteObject(bountyTaskResponse, reader);
             obj = bountyTaskResponse;
           }
           // The current config is passed in as the target, so a second field-3 block merges into
@@ -701,7 +701,7 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
           if (obj == null)
           {
             Card2pb.newBountyTaskResponse bountyTaskResponse = new Card2pb.newBountyTaskResponse();
-            ProtoReader.NoteObject((object) bountyTaskResponse, reader);
+            ProtoReader.NoteObject(bountyTaskResponse, reader);
             obj = bountyTaskResponse;
           }
           List<Card2pb.NewBountyTaskConfig> bountyTask1 = obj.bountyTask;
@@ -724,7 +724,7 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
           // This follows the same rule as the cards list: the property is set only when a fresh
           // list was created. Existing task lists are appended to in place, so a merge read keeps
           // earlier entries ahead of the new ones.
-          taskConfigList1 = taskConfigList1 == bountyTask1 ? (List<Card2pb.NewBountyTaskConfig>) null : bountyTask1;
+          taskConfigList1 = taskConfigList1 == bountyTask1 ? null : bountyTask1;
           if (taskConfigList1 != null)
           {
             obj.bountyTask = taskConfigList1;
@@ -735,25 +735,25 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
           if (obj == null)
           {
             Card2pb.newBountyTaskResponse bountyTaskResponse = new Card2pb.newBountyTaskResponse();
-            ProtoReader.NoteObject((object) bountyTaskResponse, reader);
+            ProtoReader.NoteObject(bountyTaskResponse, reader);
             obj = bountyTaskResponse;
           }
-          reader.AppendExtensionData((IExtensible) obj);
+          reader.AppendExtensionData(obj);
           break;
       }
     }
     if (obj == null)
     {
       Card2pb.newBountyTaskResponse bountyTaskResponse = new Card2pb.newBountyTaskResponse();
-      ProtoReader.NoteObject((object) bountyTaskResponse, reader);
+      ProtoReader.NoteObject(bountyTaskResponse, reader);
       obj = bountyTaskResponse;
     }
     return obj;
   }
   private static void Write(Card2pb.BattleCardsPropertyRequest obj, ProtoWriter writer)
   {
-    if (((object) obj).GetType() != typeof (Card2pb.BattleCardsPropertyRequest))
-      TypeModel.ThrowUnexpectedSubtype(typeof (Card2pb.BattleCardsPropertyRequest), ((object) obj).GetType());
+    if (obj.GetType() != typeof (Card2pb.BattleCardsPropertyRequest))
+      TypeModel.ThrowUnexpectedSubtype(typeof (Card2pb.BattleCardsPropertyRequest), obj.GetType());
     // enemy_id is 64-bit and is always written, including zero. This differs from fields 3 to 5
     // below, which are sent only when they are non-zero.
     long enemyId = obj.enemy_id;
@@ -786,7 +786,7 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
       ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
       ProtoWriter.WriteInt32(area, writer);
     }
-    ProtoWriter.AppendExtensionData((IExtensible) obj, writer);
+    ProtoWriter.AppendExtensionData(obj, writer);
   }
   private static BattleCardsPropertyRequest Read(BattleCardsPropertyRequest obj, ProtoReader reader)
   {
@@ -799,7 +799,7 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
           if (obj == null)
           {
             Card2pb.BattleCardsPropertyRequest cardsPropertyRequest = new Card2pb.BattleCardsPropertyRequest();
-            ProtoReader.NoteObject((object) cardsPropertyRequest, reader);
+            ProtoReader.NoteObject(cardsPropertyRequest, reader);
             obj = cardsPropertyRequest;
           }
           // The value is read as Int64 to match the 64-bit write. Reading it with ReadInt32 would
@@ -811,7 +811,7 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
           if (obj == null)
           {
             Card2pb.BattleCardsPropertyRequest cardsPropertyRequest = new Card2pb.BattleCardsPropertyRequest();
-            ProtoReader.NoteObject((object) cardsPropertyRequest, reader);
+            ProtoReader.NoteObject(cardsPropertyRequest, reader);
             obj = cardsPropertyRequest;
           }
           string str = reader.ReadString();
@@ -825,7 +825,7 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
           if (obj == null)
           {
             Card2pb.BattleCardsPropertyRequest cardsPropertyRequest = new Card2pb.BattleCardsPropertyRequest();
-            ProtoReader.NoteObject((object) cardsPropertyRequest, reader);
+            ProtoReader.NoteObject(cardsPropertyRequest, reader);
             obj = cardsPropertyRequest;
           }
           int num2 = reader.ReadInt32();
@@ -835,7 +835,7 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
           if (obj == null)
           {
             Card2pb.BattleCardsPropertyRequest cardsPropertyRequest = new Card2pb.BattleCardsPropertyRequest();
-            ProtoReader.NoteObject((object) cardsPropertyRequest, reader);
+            ProtoReader.NoteObject(cardsPropertyRequest, reader);
             obj = cardsPropertyRequest;
           }
           int num3 = reader.ReadInt32();
@@ -845,7 +845,7 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
           if (obj == null)
           {
             Card2pb.BattleCardsPropertyRequest cardsPropertyRequest = new Card2pb.BattleCardsPropertyRequest();
-            ProtoReader.NoteObject((object) cardsPropertyRequest, reader);
+            ProtoReader.NoteObject(cardsPropertyRequest, reader);
             obj = cardsPropertyRequest;
           }
           int num4 = reader.ReadInt32();
@@ -855,39 +855,39 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
           if (obj == null)
           {
             Card2pb.BattleCardsPropertyRequest cardsPropertyRequest = new Card2pb.BattleCardsPropertyRequest();
-            ProtoReader.NoteObject((object) cardsPropertyRequest, reader);
+            ProtoReader.NoteObject(cardsPropertyRequest, reader);
             obj = cardsPropertyRequest;
           }
-          reader.AppendExtensionData((IExtensible) obj);
+          reader.AppendExtensionData(obj);
           break;
       }
     }
     if (obj == null)
     {
       Card2pb.BattleCardsPropertyRequest cardsPropertyRequest = new Card2pb.BattleCardsPropertyRequest();
-      ProtoReader.NoteObject((object) cardsPropertyRequest, reader);
+      ProtoReader.NoteObject(cardsPropertyRequest, reader);
       obj = cardsPropertyRequest;
     }
     return obj;
   }
   private static void Write(Card2pb.SkillProperty obj, ProtoWriter writer)
   {
-    if (((object) obj).GetType() != typeof (Card2pb.SkillProperty))
-      TypeModel.ThrowUnexpectedSubtype(typeof (Card2pb.SkillProperty), ((object) obj).GetType());
+    if (obj.GetType() != typeof (Card2pb.SkillProperty))
+      TypeModel.ThrowUnexpectedSubtype(typeof (Card2pb.SkillProperty), obj.GetType());
     // The skill is nested first as field 1 and only when it is non-null. summon_skill_level is
     // written after it even when it is zero.
     Card2pb.Skill skill = obj.skill;
     if (skill != null)
     {
       ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
-      SubItemToken token = ProtoWriter.StartSubItem((object) skill, writer);
+      SubItemToken token = ProtoWriter.StartSubItem(skill, writer);
       Card2Serializer_1.Write(skill, writer);
       ProtoWriter.EndSubItem(token, writer);
     }
     int summonSkillLevel = obj.summon_skill_level;
     ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
     ProtoWriter.WriteInt32(summonSkillLevel, writer);
-    ProtoWriter.AppendExtensionData((IExtensible) obj, writer);
+    ProtoWriter.AppendExtensionData(obj, writer);
   }
   private static SkillProperty Read(SkillProperty obj, ProtoReader reader)
   {
@@ -899,7 +899,7 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
         if (obj == null)
         {
           Card2pb.SkillProperty skillProperty = new Card2pb.SkillProperty();
-          ProtoReader.NoteObject((object) skillProperty, reader);
+          ProtoReader.NoteObject(skillProperty, reader);
           obj = skillProperty;
         }
         Card2pb.Skill skill1 = obj.skill;
@@ -914,7 +914,7 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
         if (obj == null)
         {
           Card2pb.SkillProperty skillProperty = new Card2pb.SkillProperty();
-          ProtoReader.NoteObject((object) skillProperty, reader);
+          ProtoReader.NoteObject(skillProperty, reader);
           obj = skillProperty;
         }
         int num = reader.ReadInt32();
@@ -925,25 +925,25 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
         if (obj == null)
         {
           Card2pb.SkillProperty skillProperty = new Card2pb.SkillProperty();
-          ProtoReader.NoteObject((object) skillProperty, reader);
+          ProtoReader.NoteObject(skillProperty, reader);
           obj = skillProperty;
         }
-        reader.AppendExtensionData((IExtensible) obj);
+        reader.AppendExtensionData(obj);
       }
     }
     if (obj == null)
     {
       Card2pb.SkillProperty skillProperty = new Card2pb.SkillProperty();
-      ProtoReader.NoteObject((object) skillProperty, reader);
+      ProtoReader.NoteObject(skillProperty, reader);
       obj = skillProperty;
     }
     return obj;
   }
   private static void Write(Card2pb.RandReward obj, ProtoWriter writer)
   {
-    if (((object) obj).GetType() != typeof (Card2pb.RandReward))
-      TypeModel.ThrowUnexpectedSubtype(typeof (Card2pb.RandReward), ((object) obj).GetType());
-    ProtoWriter.AppendExtensionData((IExtensible) obj, writer);
+    if (obj.GetType() != typeof (Card2pb.RandReward))
+      TypeModel.ThrowUnexpectedSubtype(typeof (Card2pb.RandReward), obj.GetType());
+    ProtoWriter.AppendExtensionData(obj, writer);
   }
   private static RandReward Read(RandReward obj, ProtoReader reader)
   {
@@ -952,24 +952,24 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
       if (obj == null)
       {
         Card2pb.RandReward randReward = new Card2pb.RandReward();
-        ProtoReader.NoteObject((object) randReward, reader);
+        ProtoReader.NoteObject(randReward, reader);
         obj = randReward;
       }
-      reader.AppendExtensionData((IExtensible) obj);
+      reader.AppendExtensionData(obj);
     }
     if (obj == null)
     {
       Card2pb.RandReward randReward = new Card2pb.RandReward();
-      ProtoReader.NoteObject((object) randReward, reader);
+      ProtoReader.NoteObject(randReward, reader);
       obj = randReward;
     }
     return obj;
   }
   private static void Write(Card2pb.Skill obj, ProtoWriter writer)
   {
-    if (((object) obj).GetType() != typeof (Card2pb.Skill))
-      TypeModel.ThrowUnexpectedSubtype(typeof (Card2pb.Skill), ((object) obj).GetType());
-    ProtoWriter.AppendExtensionData((IExtensible) obj, writer);
+    if (obj.GetType() != typeof (Card2pb.Skill))
+      TypeModel.ThrowUnexpectedSubtype(typeof (Card2pb.Skill), obj.GetType());
+    ProtoWriter.AppendExtensionData(obj, writer);
   }
   private static Skill Read(Skill obj, ProtoReader reader)
   {
@@ -978,15 +978,15 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
       if (obj == null)
       {
         Card2pb.Skill skill = new Card2pb.Skill();
-        ProtoReader.NoteObject((object) skill, reader);
+        ProtoReader.NoteObject(skill, reader);
         obj = skill;
       }
-      reader.AppendExtensionData((IExtensible) obj);
+      reader.AppendExtensionData(obj);
     }
     if (obj == null)
     {
       Card2pb.Skill skill = new Card2pb.Skill();
-      ProtoReader.NoteObject((object) skill, reader);
+      ProtoReader.NoteObject(skill, reader);
       obj = skill;
     }
     return obj;
