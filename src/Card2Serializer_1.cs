@@ -397,15 +397,13 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
         }
         // The reward is read into the existing RandReward when there is one, so repeated field-2
         // blocks merge field by field into a single object.
-        Card2pb.RandReward randReward1 = obj.reward;
         // The sub-item token bounds the inner Read to this length-delimited block. Leaving out
         // EndSubItem would desync every field that follows.
         SubItemToken token = ProtoReader.StartSubItem(reader);
-        Card2pb.RandReward randReward2 = Card2Serializer_1.Read(randReward1, reader);
+        Card2pb.RandReward reward = Card2Serializer_1.Read(obj.reward, reader);
         ProtoReader.EndSubItem(token, reader);
-        Card2pb.RandReward randReward3 = randReward2;
-        if (randReward3 != null)
-          obj.reward = randReward3;
+        if (reward != null)
+          obj.reward = reward;
       }
       else
       {
@@ -512,8 +510,7 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
     List<int> cards = obj.cards;
     if (cards != null)
     {
-      List<int> intList = cards;
-      using (List<int>.Enumerator enumerator = intList.GetEnumerator())
+      using (List<int>.Enumerator enumerator = cards.GetEnumerator())
       {
         while (enumerator.MoveNext())
         {
@@ -631,8 +628,7 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
     List<Card2pb.NewBountyTaskConfig> bountyTask = obj.bountyTask;
     if (bountyTask != null)
     {
-      List<Card2pb.NewBountyTaskConfig> taskConfigList = bountyTask;
-      using (List<Card2pb.NewBountyTaskConfig>.Enumerator enumerator = taskConfigList.GetEnumerator())
+      using (List<Card2pb.NewBountyTaskConfig>.Enumerator enumerator = bountyTask.GetEnumerator())
       {
         while (enumerator.MoveNext())
         {
@@ -686,14 +682,12 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
           // The current config is passed in as the target, so a second field-3 block merges into
           // the existing Config rather than replacing it. Fields missing from the later block keep
           // their earlier values.
-          Card2pb.Config config1 = obj.config;
           SubItemToken token1 = ProtoReader.StartSubItem(reader);
-          Card2pb.Config config2 = Card2Serializer_1.Read(config1, reader);
+          Card2pb.Config config = Card2Serializer_1.Read(obj.config, reader);
           ProtoReader.EndSubItem(token1, reader);
-          Card2pb.Config config3 = config2;
-          if (config3 != null)
+          if (config != null)
           {
-            obj.config = config3;
+            obj.config = config;
             break;
           }
           break;
@@ -711,14 +705,12 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
           num = reader.FieldNumber;
           do
           {
-            List<Card2pb.NewBountyTaskConfig> taskConfigList2 = bountyTask1;
             SubItemToken token2 = ProtoReader.StartSubItem(reader);
             // Each task is read into a new instance (null target), so the repeated entries never
             // merge into one another. Two field-4 blocks give two list elements.
             Card2pb.NewBountyTaskConfig bountyTaskConfig = Card2Serializer_1.Read((Card2pb.NewBountyTaskConfig) null, reader);
             ProtoReader.EndSubItem(token2, reader);
-            Card2pb.NewBountyTaskConfig taskConfig = bountyTaskConfig;
-            taskConfigList2.Add(taskConfig);
+            bountyTask1.Add(bountyTaskConfig);
           }
           while (reader.TryReadFieldHeader(num));
           // This follows the same rule as the cards list: the property is set only when a fresh
@@ -902,12 +894,11 @@ public sealed partial class Card2Serializer_1 : ProtoBuf.Meta.TypeModel
           ProtoReader.NoteObject(skillProperty, reader);
           obj = skillProperty;
         }
-        Card2pb.Skill skill1 = obj.skill;
         SubItemToken token = ProtoReader.StartSubItem(reader);
-        Card2pb.Skill skill2 = Card2Serializer_1.Read(skill1, reader);
+        Card2pb.Skill skill = Card2Serializer_1.Read(obj.skill, reader);
         ProtoReader.EndSubItem(token, reader);
-        if (skill2 != null)
-          obj.skill = skill2;
+        if (skill != null)
+          obj.skill = skill;
       }
       else if (key == 2)
       {
